@@ -1,0 +1,8 @@
+namespace BorsaTakip.MVC.Models;
+
+public class User
+{
+    public int Id { get; set; }
+    public string Username { get; set; } = "";
+    public string? PhotoUrl { get; set; }
+}
