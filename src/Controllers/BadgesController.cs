@@ -1,11 +1,11 @@
-using BorsaTakip.MVC.Models;
+using BorsaTakip.MVC.Services;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
 namespace BorsaTakip.MVC.Controllers;
 
 [Authorize]
-public class BadgesController : Controller
+public class BadgesController(BadgePointsService points) : Controller
 {
-    public IActionResult Index() => View(new BadgePointsViewModel());
+    public IActionResult Index() => View(points.For(User.Identity!.Name!));
 }
