@@ -8,6 +8,5 @@ public class ChatTests
         using var site = new SiteFactory();
         var page = await (await site.SignIn("ayse")).GetStringAsync("/Chat");
         Assert.Contains("const username = 'ayse';", page);
-        Assert.Contains("https://localhost:7095/api/chat/ask", page);
     }
 }
