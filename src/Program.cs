@@ -1,8 +1,6 @@
-using System.Globalization;
 using BorsaTakip.MVC.Data;
 using BorsaTakip.MVC.Services;
 using Microsoft.AspNetCore.Authentication.Cookies;
-using Microsoft.AspNetCore.Localization;
 using Microsoft.EntityFrameworkCore;
 
 var builder = WebApplication.CreateBuilder(args);
@@ -21,13 +19,7 @@ using (var scope = app.Services.CreateScope())
     scope.ServiceProvider.GetRequiredService<AppDbContext>().Database.EnsureCreated();
 }
 
-var turkish = new[] { new CultureInfo("tr-TR") };
-app.UseRequestLocalization(new RequestLocalizationOptions
-{
-    DefaultRequestCulture = new RequestCulture("tr-TR"),
-    SupportedCultures = turkish,
-    SupportedUICultures = turkish
-});
+app.UseRequestLocalization("tr-TR");
 app.UseRouting();
 app.UseAuthentication();
 app.UseAuthorization();
