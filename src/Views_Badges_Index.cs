@@ -184,7 +184,7 @@ WriteLiteral(@"
             color: #1d9bf0;
             font-weight: 900;
         }
-        @ media (max-width: 900px) {
+        @media (max-width: 900px) {
             .badge-list { flex-direction: column; gap: 0; }
             .leaderboard-box { margin-top: 32px; max-width: 100%; }
         }

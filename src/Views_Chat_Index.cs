@@ -196,6 +196,8 @@ WriteLiteral(@"
 #line default
 #line hidden
 #nullable disable
+                WriteLiteral("';\n        const chatApiUrl = '");
+                Write(ViewData["ChatApiUrl"]);
                 WriteLiteral(@"';
         const chatHistoryDiv = document.getElementById('chatHistory');
         const form = document.getElementById('chatForm');
@@ -228,7 +230,7 @@ WriteLiteral(@"
                 aiBubble.innerHTML = `
                     <div class=""bubble-avatar""><i class=""bi bi-robot""></i></div>
                     <div>
-                        <div class=""bubble-content"">${item.Answer}</div>
+                        <div class=""bubble-content"">${escapeHtml(item.Answer)}</div>
                         <div class=""bubble-meta"">${new Date(item.CreatedAt).toLocaleString()}</div>
                     </div>
                 `;
@@ -239,7 +241,7 @@ WriteLiteral(@"
 
         function fetchHistory() {
             if (!username) return;
-            fetch(`https://localhost:7095/api/chat/history?username=${encodeURIComponent(username)}`)
+            fetch(`${chatApiUrl}/api/chat/history?username=${encodeURIComponent(username)}`)
                 .then(r => r.json())
                 .then(data => {
                     chatHistory = data;
@@ -254,7 +256,7 @@ WriteLiteral(@"
                 WriteLiteral(@"aiting = true;
             loading.style.display = 'flex';
             const question = input.value;
-            fetch('https://localhost:7095/api/chat/ask', {
+            fetch(`${chatApiUrl}/api/chat/ask`, {
                 method: 'POST',
                 headers: { 'Content-Type': 'application/json' },
                 body: JSON.stringify({ question: username + ':' + question })

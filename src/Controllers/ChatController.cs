@@ -4,7 +4,11 @@ using Microsoft.AspNetCore.Mvc;
 namespace BorsaTakip.MVC.Controllers;
 
 [Authorize]
-public class ChatController : Controller
+public class ChatController(IConfiguration config) : Controller
 {
-    public IActionResult Index() => View();
+    public IActionResult Index()
+    {
+        ViewData["ChatApiUrl"] = config["ChatApi:BaseUrl"];
+        return View();
+    }
 }

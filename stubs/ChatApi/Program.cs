@@ -1,7 +1,6 @@
 // Stand-in for the site's chat API and the AI model behind it, which are not part of this code and cannot
 // be had here. It keeps each user's questions and answers in memory, and answers with a plain Turkish
 // sentence made from the question instead of a model's reply.
-using System.Net;
 using System.Text.Json;
 
 var builder = WebApplication.CreateBuilder(args);
@@ -23,7 +22,7 @@ app.MapPost("/api/chat/ask", (AskRequest request) =>
     var username = colon < 0 ? "" : request.Question[..colon];
     var question = request.Question[(colon + 1)..];
     var words = question.Split(' ', StringSplitOptions.RemoveEmptyEntries).Length;
-    var answer = $"\"{WebUtility.HtmlEncode(question)}\" sorunuzu aldım ({words} kelime); bu, yapay zeka modelinin yerine bu sunucunun verdiği deneme yanıtıdır.";
+    var answer = $"\"{question}\" sorunuzu aldım ({words} kelime); bu, yapay zeka modelinin yerine bu sunucunun verdiği deneme yanıtıdır.";
     lock (histories)
     {
         if (!histories.TryGetValue(username, out var history))

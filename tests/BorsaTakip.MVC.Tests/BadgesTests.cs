@@ -31,6 +31,7 @@ public class BadgesTests
         Assert.Equal(["10 / 10", "12 / 10", "3 / 10", "15 / 50", "2 / 10"], Find(page, "İlerleme: (\\d+ / \\d+)"));
         Assert.Equal(["✔ Kazanıldı", "✔ Kazanıldı", "7 adet kaldı", "35 adet kaldı", "8 adet kaldı"],
             Find(page, "<span class=\"badge-(?:not-)?earned\">([^<]*)</span>"));
+        Assert.Contains("@media (max-width: 900px)", page);
     }
 
     [Fact]

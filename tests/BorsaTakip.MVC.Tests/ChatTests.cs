@@ -1,12 +1,19 @@
+using Microsoft.AspNetCore.Hosting;
+
 namespace BorsaTakip.MVC.Tests;
 
 public class ChatTests
 {
     [Fact]
-    public async Task PageScriptCarriesTheSignedInUser()
+    public async Task PageScriptCarriesTheSignedInUserAndTheChatApiSetting()
     {
         using var site = new SiteFactory();
-        var page = await (await site.SignIn("ayse")).GetStringAsync("/Chat");
+        var client = site.WithWebHostBuilder(b => b.UseSetting("ChatApi:BaseUrl", "https://sohbet.example")).CreateClient();
+        (await client.GetAsync("/Account/Login?username=ayse")).EnsureSuccessStatusCode();
+        var page = await client.GetStringAsync("/Chat");
         Assert.Contains("const username = 'ayse';", page);
+        Assert.Contains("const chatApiUrl = 'https://sohbet.example';", page);
+        Assert.DoesNotContain("localhost:7095", page);
+        Assert.Contains("${escapeHtml(item.Answer)}", page);
     }
 }
