@@ -8,8 +8,7 @@ public class ChatTests
     public async Task PageScriptCarriesTheSignedInUserAndTheChatApiSetting()
     {
         using var site = new SiteFactory();
-        var client = site.WithWebHostBuilder(b => b.UseSetting("ChatApi:BaseUrl", "https://sohbet.example")).CreateClient();
-        (await client.GetAsync("/Account/Login?username=ayse")).EnsureSuccessStatusCode();
+        var client = await site.WithWebHostBuilder(b => b.UseSetting("ChatApi:BaseUrl", "https://sohbet.example")).SignIn("ayse");
         var page = await client.GetStringAsync("/Chat");
         Assert.Contains("const username = 'ayse';", page);
         Assert.Contains("const chatApiUrl = 'https://sohbet.example';", page);

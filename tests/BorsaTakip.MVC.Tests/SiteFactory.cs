@@ -21,16 +21,20 @@ public class SiteFactory : WebApplicationFactory<Program>
         db.SaveChanges();
     }
 
-    public async Task<HttpClient> SignIn(string username)
-    {
-        var client = CreateClient();
-        (await client.GetAsync($"/Account/Login?username={username}")).EnsureSuccessStatusCode();
-        return client;
-    }
-
     protected override void Dispose(bool disposing)
     {
         base.Dispose(disposing);
         File.Delete(path);
+    }
+}
+
+public static class SiteSignIn
+{
+    // A client of the site, or of a factory made from it with other settings, signed in as username.
+    public static async Task<HttpClient> SignIn(this WebApplicationFactory<Program> site, string username)
+    {
+        var client = site.CreateClient();
+        (await client.GetAsync($"/Account/Login?username={username}")).EnsureSuccessStatusCode();
+        return client;
     }
 }
